@@ -217,11 +217,10 @@ namespace Locator {
 				if("No matching services".Equals(result) || "Error: Unknown service protocol".Equals(result) || result == null || result.Length==0)
 					return new String[0];
 				// The reply is taken as space-separated pairs whose first item is the endpoint.
-				// For example, "a x b y" gives {a, b}. With an odd count the last item is dropped
-				// only when the array is short by one, so "a x b" gives {a, b}, since the loop
-				// still reaches index 2.
+				// For example, "a x b y" gives {a, b}. Every item at an even index is taken, so
+				// with an odd count the last item counts as an endpoint: "a x b" gives {a, b}.
 				String[] results = result.Split(new Char[] {' '});
-				String[] endpoints = new String[results.Length/2];
+				String[] endpoints = new String[(results.Length+1)/2];
 				for(int i=0;i<results.Length;i+=2) {
 					endpoints[i/2]=results[i];
 				}
