@@ -21,7 +21,7 @@ VOID = object()
 
 with open(DATA) as f:
     seed = json.load(f)
-persons = dict(seed['persons'])
+persons = seed['persons']
 positions = seed['positions']
 locations = seed['locations']
 services = seed['services']
