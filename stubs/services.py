@@ -26,9 +26,7 @@ positions = seed['positions']
 locations = seed['locations']
 services = seed['services']
 groups = {}
-for group in seed['groups']:
-    groups['ci%d' % (len(groups) + 1)] = dict(name=group['name'], persons=list(group['members']), services=[], files=[])
-next_group = len(groups) + 1
+next_group = 1
 
 
 # Discovery
@@ -117,6 +115,10 @@ def create_group(username, name):
     next_group += 1
     groups[group_id] = dict(name=name, persons=[username], services=[], files=[])
     return group_id
+
+
+for group in seed['groups']:
+    groups[create_group(group['members'][0], group['name'])]['persons'] = list(group['members'])
 
 
 def remove_group(group_id, username):
