@@ -62,6 +62,20 @@ namespace Locator.Tests {
 		}
 
 		[Fact]
+		public void StartTakesTheFirstEndpointOfADiscoveryReplyWithAnOddNumberOfItems() {
+			PocketDiscoveryImplService discovery = new PocketDiscoveryImplService();
+			string url = "http://127.0.0.1:8080/axis/services/" + Guid.NewGuid();
+			// A description with a space in it makes the reply to Form1's search odd in length.
+			Assert.True(discovery.registerService("", "", "Odd", "no.ubicollab.osgi.service.positioning", "ws", "no description", url, ""));
+			try {
+				using (Form1 form = new Form1())
+					Assert.IsType<DataTable>(Find<DataGrid>(form, "dataGrid1").DataSource);
+			} finally {
+				discovery.removeService("serviceUrl:" + url);
+			}
+		}
+
+		[Fact]
 		public void CollaborationGroupKeepsItsPersonsServicesAndFilesUntilRemoved() {
 			CollaborationImplService collab = new CollaborationImplService();
 			collab.Url = CollabUrl;
