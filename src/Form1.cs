@@ -137,6 +137,9 @@ namespace Locator {
 			InitializeComponent();
 			
 			try {
+				// The table is bound to the grid before discovery, so it is set even when that fails.
+				dataTable=CreateDataTable();
+				dataGrid1.DataSource=dataTable;
 				pocketdiscoveryService = new Locator.PocketDiscoveryService.PocketDiscoveryImplService();
 				// Only the first endpoint from each search is used.
 				String[] positionServiceEndpoint=searchForServices("type:no.ubicollab.osgi.service.positioning protocol:ws");
@@ -144,8 +147,8 @@ namespace Locator {
 				
 				if(positionServiceEndpoint.Length<1 || locationServiceEndpoint.Length<1) {
 					MessageBox.Show("Could not find position service and/or location service");
-					// Returning early leaves the services and the table unset, so both buttons
-					// will then throw null reference errors.
+					// Returning early leaves the services unset, so filling the table will then
+					// fail with a message.
 					return;
 				}
 				positioningService = new Locator.PositioningService.PositioningImplService();
@@ -154,10 +157,6 @@ namespace Locator {
 				positioningService.Url = positionServiceEndpoint[0];
 				locationService.Url = locationServiceEndpoint[0];
 				collaborationService = new CollaborationImplService();
-				// The table is bound to the grid after the services are set up; a failure before
-				// this point also leaves it unset.
-				dataTable=CreateDataTable();
-				dataGrid1.DataSource=dataTable;
 				
 			} catch(Exception e) {
 				MessageBox.Show("Cannot start :"+e.Message);
