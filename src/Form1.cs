@@ -170,7 +170,7 @@ namespace Locator {
 		/// </summary>
 		public System.Data.DataTable CreateDataTable() {
 			// Create new DataTable.
-			System.Data.DataTable walkTable = new System.Data.DataTable("Users");
+			System.Data.DataTable workTable = new System.Data.DataTable("Users");
 			
 			// Declare DataColumn variable.
 			System.Data.DataColumn column;
@@ -197,14 +197,14 @@ namespace Locator {
 
 
 			// Add the columns to the DataTable.Columns collection.
-			walkTable.Columns.Add(column);
-			walkTable.Columns.Add(column2); 
-			walkTable.Columns.Add(column3);
-			walkTable.Columns.Add(column4);
+			workTable.Columns.Add(column);
+			workTable.Columns.Add(column2); 
+			workTable.Columns.Add(column3);
+			workTable.Columns.Add(column4);
 			
 
 			// Return new DataTable.
-			return walkTable;
+			return workTable;
 		}
 		
 		
